@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 namespace TaoXiaoBao.CQP.CSharpPlugins.Example
 {
     /// <summary>
-    /// Runs the helpers on a text and a pattern given on the command line.
+    /// Runs the helpers on a text and a pattern given on the command line, then sends the text.
     /// </summary>
     public class Program
     {
@@ -24,6 +24,8 @@ namespace TaoXiaoBao.CQP.CSharpPlugins.Example
             {
                 Console.WriteLine("match: " + m.Value);
             }
+            Console.WriteLine("sent to Form1: " + MyMessage.SearchWindowToSend(text));
+            Console.WriteLine("sent to the main window: " + MyMessage.SendMessageToMain(text));
         }
     }
 }
