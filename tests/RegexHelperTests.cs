@@ -18,9 +18,10 @@ namespace TaoXiaoBao.CQP.CSharpPlugins.Tests
         public void GetRegValueTakesNamedGroupFromEveryMatch()
         {
             string code = "a=1;b=2;c=3";
-            Assert.Equal(new[] { "1", "2", "3" }, RegexHelper.GetRegValue(code, @"\w=(?<v>\d)", "v", false));
-            Assert.Equal(new[] { "3", "2", "1" }, RegexHelper.GetRegValue(code, @"\w=(?<v>\d)", "v", true));
-            Assert.Equal(new[] { "", "", "" }, RegexHelper.GetRegValue(code, @"\w=(?<v>\d)", "none", false));
+            string pattern = @"\w=(?<v>\d)";
+            Assert.Equal(new[] { "1", "2", "3" }, RegexHelper.GetRegValue(code, pattern, "v", false));
+            Assert.Equal(new[] { "3", "2", "1" }, RegexHelper.GetRegValue(code, pattern, "v", true));
+            Assert.Equal(new[] { "", "", "" }, RegexHelper.GetRegValue(code, pattern, "none", false));
         }
 
         [Fact]

@@ -5,6 +5,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
 
 #define WM_COPYDATA 0x4A
 
@@ -27,15 +28,13 @@ static void window_path(const char *title, char *path, size_t size)
 intptr_t FindWindow(const char *lpClassName, const char *lpWindowName)
 {
     char path[4096];
-    FILE *f;
     int i;
     (void)lpClassName;
     if (lpWindowName == NULL)
         return 0;
     window_path(lpWindowName, path, sizeof path);
-    if ((f = fopen(path, "rb")) == NULL)
+    if (access(path, F_OK) != 0)
         return 0;
-    fclose(f);
     for (i = 0; i < 256 && titles[i] != NULL && strcmp(titles[i], lpWindowName) != 0; i++)
         ;
     if (i == 256)
