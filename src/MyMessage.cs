@@ -34,14 +34,13 @@ namespace TaoXiaoBao.CQP.CSharpPlugins
         public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
         public static bool SearchWindowToSend(String text)
         {
-            bool flag = false;
+            bool sent = false;
             string lpClassName = null;
             string lpWindowName = "Form1";
-            IntPtr intPtr = new System.IntPtr(0);
             // A null class name lets any window class match, so only the title "Form1" decides
             // which window is found.
-            intPtr =  FindWindow(lpClassName, lpWindowName);
-            if (!intPtr.Equals(System.IntPtr.Zero))
+            IntPtr hWnd = FindWindow(lpClassName, lpWindowName);
+            if (!hWnd.Equals(System.IntPtr.Zero))
             {
 
 
@@ -49,22 +48,20 @@ namespace TaoXiaoBao.CQP.CSharpPlugins
                 {
 
 
-                    String pstr = text;
-                    Byte[] sarr = System.Text.Encoding.Default.GetBytes(pstr);
-                    Int32 len = sarr.Length;
+                    Int32 len = Encoding.Default.GetBytes(text).Length;
                     COPYDATASTRUCT cds;
-                    cds.dwData = (IntPtr)0;
+                    cds.dwData = IntPtr.Zero;
                     // The byte count is taken in the system default code page and one is added for
                     // a terminating zero; e.g. "abc" gives 3 bytes and cbData 4.
                     cds.cbData = len + 1;
 
                     // lpData holds the managed string, which is marshalled separately from the
                     // byte array used only for the count.
-                    cds.lpData = pstr;
+                    cds.lpData = text;
                    // SendMessage blocks until the target window has handled the message, and its
                    // return value is ignored.
-                   SendMessage(intPtr, WM_COPYDATA, 0, ref cds);
-                    flag = true;
+                   SendMessage(hWnd, WM_COPYDATA, 0, ref cds);
+                    sent = true;
                 }
                 catch (System.Exception ex)
                 {
@@ -75,7 +72,7 @@ namespace TaoXiaoBao.CQP.CSharpPlugins
 
             // True means a window was found and the send returned, not that the receiver accepted
             // the text.
-            return flag;
+            return sent;
         }
 
 
@@ -84,19 +81,17 @@ namespace TaoXiaoBao.CQP.CSharpPlugins
         {
              string lpClassName =null;
             string lpWindowName = "桃小宝";
-            IntPtr intPtr = new System.IntPtr(0);
-            intPtr = FindWindow(lpClassName, lpWindowName);
-            return intPtr;
+            return FindWindow(lpClassName, lpWindowName);
         }
 
         public static bool SendMessageToMain(String text)
         {
-            bool flag = false;
+            bool sent = false;
 
-            IntPtr intPtr = GetMainHwd();
+            IntPtr hWnd = GetMainHwd();
             // A zero handle means no window with that title exists, and the method then returns
             // false without sending.
-            if (!intPtr.Equals(System.IntPtr.Zero))
+            if (!hWnd.Equals(System.IntPtr.Zero))
             {
 
 
@@ -104,16 +99,14 @@ namespace TaoXiaoBao.CQP.CSharpPlugins
                 {
 
 
-                    String pstr = text;
-                    Byte[] sarr = System.Text.Encoding.Default.GetBytes(pstr);
-                    Int32 len = sarr.Length;
+                    Int32 len = Encoding.Default.GetBytes(text).Length;
                     COPYDATASTRUCT cds;
-                    cds.dwData = (IntPtr)0;
+                    cds.dwData = IntPtr.Zero;
                     cds.cbData = len + 1;
 
-                    cds.lpData = pstr;
-                    SendMessage(intPtr, WM_COPYDATA, 0, ref cds);
-                    flag = true;
+                    cds.lpData = text;
+                    SendMessage(hWnd, WM_COPYDATA, 0, ref cds);
+                    sent = true;
                 }
                 catch (System.Exception)
                 {
@@ -121,7 +114,7 @@ namespace TaoXiaoBao.CQP.CSharpPlugins
                 }
             }
 
-            return flag;
+            return sent;
         }
     }
 
